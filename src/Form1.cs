@@ -263,9 +263,9 @@ namespace VegmeasureAccuracyAssessment
                 String filename = popup.fileName;
                 var sr = new StreamReader(filename);
                 var sLine = sr.ReadLine();
-                // Reads "#!#" lines until the first line without the prefix. Fields 2 to 5 are
-                // classNum, red, green and blue.
-                while (sLine.StartsWith("#!#"))
+                // Reads "#!#" lines until the first line without the prefix or the end of the
+                // file. Fields 2 to 5 are classNum, red, green and blue.
+                while (sLine != null && sLine.StartsWith("#!#"))
                 {
                     var sArray = sLine.Split(',');
                     foreach (Classification classification in classList)
@@ -371,6 +371,7 @@ namespace VegmeasureAccuracyAssessment
                 }
                 Rectangle circle = new Rectangle(new Point(currentRandomPoints[i].X - 5, currentRandomPoints[i].Y - 5), new Size(10, 10));
                 graph.DrawEllipse(penRedThick, circle);
+                penRedThick.Dispose();
             }
 
             pictureBoxLarge.Image = currentDisplayedImage;
@@ -413,6 +414,8 @@ namespace VegmeasureAccuracyAssessment
             smallBmp.SetPixel(50, 50, Color.Black);
             smallBmp.SetPixel(48, 50, Color.Black);
             smallBmp.SetPixel(50, 48, Color.Black);
+            if (currentPointImage != null)
+                currentPointImage.Dispose();
             currentPointImage = smallBmp;
             pictureBoxSmall.Image = currentPointImage;
         }
@@ -450,8 +453,7 @@ namespace VegmeasureAccuracyAssessment
             {
                 // Single throws when no class or more than one class has the pixel's colour, or
                 // when the chosen name matches more than one class. The catch then drops the
-                // point, but it still counts as done and stays in the overall-accuracy
-                // denominator.
+                // point: it counts as done but stays out of the matrix and of every accuracy.
                 machineClass = classList.Single(a => a.classColor.ToArgb() == processedClassColor.ToArgb()).classNum;
                 visualClass = classList.Single(a => a.className.Equals(selected)).classNum;
                 // Rows are the machine class and columns the class the user chose. Both are
@@ -498,15 +500,17 @@ namespace VegmeasureAccuracyAssessment
             }
             sw.WriteLine();
             double totalMatches = 0;
+            double totalPoints = 0;
 
             for (int i = 0; i < errorMatrix.Length; i++)
             {
                 totalMatches += errorMatrix[i][i];
+                totalPoints += errorMatrix[i].Sum();
             }
 
-            // Divides by every point shown, including dropped ones. 3 images of 10 points with 24
-            // on the diagonal gives 80%.
-            totalMatches = (100.0 * totalMatches) / (numImages * numPoints);
+            // Divides by the points in the matrix, leaving out dropped ones. 30 points with 24 on
+            // the diagonal gives 80%.
+            totalMatches = (100.0 * totalMatches) / totalPoints;
 
             sw.WriteLine("Overall Accuracy:,{0:0.##}%", totalMatches);
             sw.WriteLine();
@@ -611,6 +615,7 @@ namespace VegmeasureAccuracyAssessment
             // Used as the destination rectangle, so DrawImage stretches the whole image into it.
             Rectangle source = new Rectangle(0, 0, (int)(currentDisplayedImage.Width * magnificationFactor), (int)(currentDisplayedImage.Height * magnificationFactor));
             g.DrawImage(currentDisplayedImage, source);
+            g.Dispose();
             pictureBoxLarge.Image = currentScaledImage;
             // The point's coordinates are scaled too, so the current point stays centred at any
             // zoom.

@@ -297,12 +297,15 @@ namespace VegmeasureAccuracyAssessment.Tests
             }, report.Skip(3));
         }
 
-        [Fact]
-        public void ColourFileClassifiesSetsOfOtherFormats()
+        // The colour lines end at a line without the prefix, or at the end of the file.
+        [Theory]
+        [InlineData("end of colours\n")]
+        [InlineData("")]
+        public void ColourFileClassifiesSetsOfOtherFormats(string afterColours)
         {
             MakeSet(ThreeClasses, Color.Red, Color.Lime, Color.Blue);
             var colours = Path.Combine(root, "colours.txt");
-            File.WriteAllText(colours, "#!#,Soil,0,255,0,0\n#!#,Grass,1,0,255,0\n#!#,Shrub,2,0,0,255\nend of colours\n");
+            File.WriteAllText(colours, "#!#,Soil,0,255,0,0\n#!#,Grass,1,0,255,0\n#!#,Shrub,2,0,0,255\n" + afterColours);
 
             Assert.Equal(new[] { "Colour File" }, Load("3", "2", ColourFile(colours)));
             Assert.Equal(new[] { "Soil", "Grass", "Shrub" }, Get<ListBox>("listBoxClasses").Items.Cast<string>());
