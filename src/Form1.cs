@@ -283,13 +283,12 @@ namespace VegmeasureAccuracyAssessment
             }
 
             var randomNums = new List<int>();
-            var tempInt = imagesArray.Length;
             var random = new Random();
             // Draws indices with repeats until numImages distinct ones exist. This ends only
             // because numImages was clamped to imagesArray.Length above.
             while (randomNums.Distinct().Count() < numImages)
             {
-                randomNums.Add(random.Next(tempInt));
+                randomNums.Add(random.Next(imagesArray.Length));
             }
             // Distinct keeps first-seen order, so images are shown in the order they were drawn.
             randomNums = randomNums.Distinct().ToList();
@@ -379,8 +378,8 @@ namespace VegmeasureAccuracyAssessment
             // from going negative near the top or left edge.
             panel1.AutoScrollPosition = new Point
                 (
-                    (int)Math.Max(currentRandomPoints[randomPointIndex].X - panel1.Width / 2, 0),
-                    (int)Math.Max(currentRandomPoints[randomPointIndex].Y - panel1.Height / 2, 0)
+                    Math.Max(currentRandomPoints[randomPointIndex].X - panel1.Width / 2, 0),
+                    Math.Max(currentRandomPoints[randomPointIndex].Y - panel1.Height / 2, 0)
                 );
 
             graph.Dispose();
@@ -621,8 +620,8 @@ namespace VegmeasureAccuracyAssessment
             // zoom.
             panel1.AutoScrollPosition = new Point
                 (
-                    (int)Math.Max((int)(currentRandomPoints[randomPointIndex].X * magnificationFactor) - panel1.Width / 2, 0),
-                    (int)Math.Max((int)(currentRandomPoints[randomPointIndex].Y * magnificationFactor) - panel1.Height / 2, 0)
+                    Math.Max((int)(currentRandomPoints[randomPointIndex].X * magnificationFactor) - panel1.Width / 2, 0),
+                    Math.Max((int)(currentRandomPoints[randomPointIndex].Y * magnificationFactor) - panel1.Height / 2, 0)
                 );
         }
 
