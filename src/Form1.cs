@@ -78,31 +78,31 @@ namespace VegmeasureAccuracyAssessment
                 return;
             }
             folderPath = textBoxFolder.Text;
-            int temp;
-            if (!int.TryParse(textBoxNumImages.Text, out temp))
+            int parsedNumImages;
+            if (!int.TryParse(textBoxNumImages.Text, out parsedNumImages))
             {
                 MessageBox.Show("Number of Images is not a positive integer", "Error!", MessageBoxButtons.OK);
                 return;
             }
-            if (temp <= 0)
+            if (parsedNumImages <= 0)
             {
                 MessageBox.Show("Number of Images is not a positive integer", "Error!", MessageBoxButtons.OK);
                 return;
             }
-            numImages = temp;
+            numImages = parsedNumImages;
 
-            int temp2;
-            if (!int.TryParse(textBoxNumPoints.Text, out temp2))
+            int parsedNumPoints;
+            if (!int.TryParse(textBoxNumPoints.Text, out parsedNumPoints))
             {
                 MessageBox.Show("Number of Points is not a positive integer", "Error!", MessageBoxButtons.OK);
                 return;
             }
-            if (temp2 <= 0)
+            if (parsedNumPoints <= 0)
             {
                 MessageBox.Show("Number of Points is not a positive integer", "Error!", MessageBoxButtons.OK);
                 return;
             }
-            numPoints = temp2;
+            numPoints = parsedNumPoints;
             
             //Get all of the files in the folder, the folder + subfolders
             var fileNames = Directory.EnumerateFiles(folderPath, "*", System.IO.SearchOption.AllDirectories)
