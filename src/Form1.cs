@@ -109,13 +109,13 @@ namespace VegmeasureAccuracyAssessment
                                      .Select(p => Path.GetFullPath(p));
 
             //Grab all of the .bmp and .jpg files (all subsequent analysis is useful for bmps only)
-            var originalImageFileNames = fileNames.Where(fn => Path.GetExtension(fn) == ".bmp" ||
+            var processedImageFileNames = fileNames.Where(fn => Path.GetExtension(fn) == ".bmp" ||
                                                                    Path.GetExtension(fn) == ".jpg")
                                                   .Select(fn => Path.GetFullPath(fn))
                                                   .ToArray();
             // Only files ending exactly in lowercase ".bmp" or ".jpg" were kept, so ".BMP" and
             // ".JPG" files are skipped.
-            var imageCount = originalImageFileNames.Length;
+            var imageCount = processedImageFileNames.Length;
 
             //Make an array to store the image metainfo
             imagesArray = new ImageMetaInfo[imageCount];
@@ -124,7 +124,7 @@ namespace VegmeasureAccuracyAssessment
                 imagesArray[i] = new ImageMetaInfo();
                 // Files found in the folder are treated as processed images. The original image
                 // path is read from the matching .inf file later.
-                imagesArray[i].setProcessed(originalImageFileNames[i]);
+                imagesArray[i].setProcessed(processedImageFileNames[i]);
             }
 
             var treeMapFiles = Directory.GetFiles(folderPath, "*.inf", SearchOption.AllDirectories);
@@ -137,7 +137,7 @@ namespace VegmeasureAccuracyAssessment
                 {
                     // Matches by base name only, case-sensitive, in any subfolder. The first
                     // matching .inf wins.
-                    if (Path.GetFileNameWithoutExtension(originalImageFileNames[i]).Equals(Path.GetFileNameWithoutExtension(treeMapFiles[j])))
+                    if (Path.GetFileNameWithoutExtension(processedImageFileNames[i]).Equals(Path.GetFileNameWithoutExtension(treeMapFiles[j])))
                     {
                         bFoundInfFile = true;
                         imagesArray[i].setInf(treeMapFiles[j]);
@@ -146,7 +146,7 @@ namespace VegmeasureAccuracyAssessment
                 }
                 if (!bFoundInfFile)
                 {
-                    fileNamesWithoutInf.Add(originalImageFileNames[i]);
+                    fileNamesWithoutInf.Add(processedImageFileNames[i]);
                 }
             }
 
@@ -357,20 +357,20 @@ namespace VegmeasureAccuracyAssessment
             // current one turns red.
             Graphics graph = Graphics.FromImage(currentDisplayedImage);
 
-            Pen penRedThick;
+            Pen circlePen;
             for (int i = 0; i < currentRandomPoints.Length; i++)
             {
                 if (i == randomPointIndex)
                 {
-                    penRedThick = new Pen(Color.Red, 2);
+                    circlePen = new Pen(Color.Red, 2);
                 }
                 else
                 {
-                    penRedThick = new Pen(Color.Yellow, 2);
+                    circlePen = new Pen(Color.Yellow, 2);
                 }
                 Rectangle circle = new Rectangle(new Point(currentRandomPoints[i].X - 5, currentRandomPoints[i].Y - 5), new Size(10, 10));
-                graph.DrawEllipse(penRedThick, circle);
-                penRedThick.Dispose();
+                graph.DrawEllipse(circlePen, circle);
+                circlePen.Dispose();
             }
 
             pictureBoxLarge.Image = currentDisplayedImage;
@@ -612,8 +612,8 @@ namespace VegmeasureAccuracyAssessment
             currentScaledImage = new Bitmap((int)(currentDisplayedImage.Width * magnificationFactor), (int)(currentDisplayedImage.Height * magnificationFactor));
             Graphics g = Graphics.FromImage(currentScaledImage);
             // Used as the destination rectangle, so DrawImage stretches the whole image into it.
-            Rectangle source = new Rectangle(0, 0, (int)(currentDisplayedImage.Width * magnificationFactor), (int)(currentDisplayedImage.Height * magnificationFactor));
-            g.DrawImage(currentDisplayedImage, source);
+            Rectangle destination = new Rectangle(0, 0, (int)(currentDisplayedImage.Width * magnificationFactor), (int)(currentDisplayedImage.Height * magnificationFactor));
+            g.DrawImage(currentDisplayedImage, destination);
             g.Dispose();
             pictureBoxLarge.Image = currentScaledImage;
             // The point's coordinates are scaled too, so the current point stays centred at any
